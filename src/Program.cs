@@ -20,6 +20,13 @@ namespace WindowsFormsApplication1
             // SetCompatibleTextRenderingDefault must run before the first window is created or it
             // throws; false selects GDI text rendering for controls that support it.
             Application.SetCompatibleTextRenderingDefault(false);
+            // SQL_1_ADDRESS (for example 127.0.0.1,1433) points the program at another SQL Server.
+            string address = Environment.GetEnvironmentVariable("SQL_1_ADDRESS");
+            if (!string.IsNullOrEmpty(address))
+            {
+                AppConfig.SQL_1_AddressDefault = address;
+                AppConfig.SQL_1_Address = address;
+            }
             // Run blocks on the message loop until Form1 closes, and closing Form1 ends the
             // process.
             Application.Run(new Form1());
