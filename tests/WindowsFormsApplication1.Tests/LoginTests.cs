@@ -1,0 +1,44 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+using static WindowsFormsApplication1.Tests.StandIn;
+
+namespace WindowsFormsApplication1.Tests
+{
+	public class LoginTests
+	{
+		private const string Account = "select 登陆次数, 最后登陆日期 from PLC400_User where 用户名 = @p0";
+
+		[Fact]
+		public void RightPasswordHidesTheWindowAndCountsTheLogin()
+		{
+			using (var db = new StandIn())
+			{
+				db.Sql("insert into PLC400_User (用户名, 密码, 登陆次数) values (@p0, @p1, @p2)", "zhang", "pw1", "4");
+
+				var login = LogIn("zhang", "pw1");
+
+				Assert.False(login.Visible);
+				Assert.Equal(new[] { "5", DateTime.Now.ToString("d") }, db.Sql(Account, "zhang")[0]);
+			}
+		}
+
+		[Fact]
+		public void WrongPasswordOrEmptyUserNameIsRefused()
+		{
+			using (var db = new StandIn())
+			{
+				db.Sql("insert into PLC400_User (用户名, 密码, 登陆次数) values (@p0, @p1, @p2)", "zhang", "pw1", "4");
+
+				var login = LogIn("zhang", "pw2");
+				Assert.Equal("用户名或密码错误！", Get<Label>(login, "label_运行状态").Text);
+				Assert.True(login.Visible);
+				Assert.Equal(new[] { "4", null }, db.Sql(Account, "zhang")[0]);
+
+				login = LogIn("", "pw1");
+				Assert.Equal("* 请输入用户名", Get<Label>(login, "label_用户名").Text);
+				Assert.False(Get<Timer>(login, "VIP_判断用户名并读取登陆次数等信息").Enabled);
+			}
+		}
+	}
+}
