@@ -701,7 +701,7 @@ namespace WindowsFormsApplication1
 
 			string webstring1 = webBrowser1.Document.Body.InnerText.ToString() ;   //选中那个读那个
 			string webstring2 = webBrowser2.Document.Body.InnerText.ToString() ;   //选中那个读那个
-			string webstring3 = webstring1.Substring(0, 5)  ;   //选中那个读那个   用户名
+			string webstring3 = webstring1.Substring(0, 8)  ;   //选中那个读那个   用户名
 			if (webstring3 != "pelvatec" )
 			{	
 				AppConfig.登陆超时计数器 += 1 ;

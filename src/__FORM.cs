@@ -76,7 +76,7 @@ namespace WindowsFormsApplication1
             SqlCommand myCommand;
             int result;
 
-            if (AppConfig.用户名 == "pelvatec")
+            if (AppConfig.SQL_1_用户名 == "pelvatec")
             {
                 connectionString = "Data Source=" + AppConfig.SQL_1_Address
                 + ";Database=" + AppConfig.SQL_1_Database
@@ -232,7 +232,7 @@ namespace WindowsFormsApplication1
                 用户名label.ForeColor = Color.Blue;
                 for (i = 0; i < count; i++)
                 {
-                    if (用户名textBox.Text == dataGridView1.Rows[i].Cells[0].Value.ToString())
+                    if (用户名textBox.Enabled && 用户名textBox.Text == dataGridView1.Rows[i].Cells[0].Value.ToString())
                     {
                         用户名label.Text = "用户名已存在";
                         用户名label.ForeColor = Color.Red;
