@@ -65,7 +65,7 @@ namespace WindowsFormsApplication1
 			this.Controls.Add(this.button_登陆);
 			this.Name = "Form1";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Text = "百博热水工控仪表客户端";
+			this.Text = "Form1";
 			this.Load += new System.EventHandler(this.Form1_Load);
 			this.ResumeLayout(false);
 
