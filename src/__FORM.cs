@@ -85,36 +85,43 @@ namespace WindowsFormsApplication1
                 + ";Password=" + AppConfig.SQL_1_Password
                 ;
                 myConnection = new SqlConnection(connectionString);
-                myConnection.Open();
-                today = System.DateTime.Now.ToString("d"); //2012年4月16日 d;2012-4-16 dd;2012年4月16日 D; 2012年04月16日 dd;2012/04/16 d;
-                sql = "insert into PLC400_User (用户名,密码,公司,姓名,电话,QQ号码,收件地址,注册日期,登陆次数) values (@UserName,@Password,@Company,@Name,@Phone,@QQ,@Address,@RegDate,'1')";
-                myCommand = new SqlCommand(sql, myConnection);
-                myCommand.Parameters.AddWithValue("@UserName", 用户名textBox.Text);
-                myCommand.Parameters.AddWithValue("@Password", 密码textBox.Text);
-                myCommand.Parameters.AddWithValue("@Company", 单位名称textBox.Text);
-                myCommand.Parameters.AddWithValue("@Name", 姓名textBox.Text);
-                myCommand.Parameters.AddWithValue("@Phone", 手机号码textBox.Text);
-                myCommand.Parameters.AddWithValue("@QQ", QQ号码textBox.Text);
-                myCommand.Parameters.AddWithValue("@Address", 收货地址textBox.Text);
-                myCommand.Parameters.AddWithValue("@RegDate", today);
-                result = myCommand.ExecuteNonQuery();
-                if (result > 0)
+                try
                 {
-                    AppConfig.SQL_1_用户名 = 用户名textBox.Text;
-                    AppConfig.SQL_1_密码 = 密码textBox.Text;
-                    AppConfig.SQL_1_公司 = 单位名称textBox.Text;
-                    AppConfig.SQL_1_姓名 = 姓名textBox.Text;
-                    AppConfig.SQL_1_电话 = 手机号码textBox.Text;
-                    AppConfig.SQL_1_QQ号码 = QQ号码textBox.Text;
-                    AppConfig.SQL_1_收件地址 = 收货地址textBox.Text;
+                    myConnection.Open();
+                    today = System.DateTime.Now.ToString("d"); //2012年4月16日 d;2012-4-16 dd;2012年4月16日 D; 2012年04月16日 dd;2012/04/16 d;
+                    sql = "insert into PLC400_User (用户名,密码,公司,姓名,电话,QQ号码,收件地址,注册日期,登陆次数) values (@UserName,@Password,@Company,@Name,@Phone,@QQ,@Address,@RegDate,'1')";
+                    myCommand = new SqlCommand(sql, myConnection);
+                    myCommand.Parameters.AddWithValue("@UserName", 用户名textBox.Text);
+                    myCommand.Parameters.AddWithValue("@Password", 密码textBox.Text);
+                    myCommand.Parameters.AddWithValue("@Company", 单位名称textBox.Text);
+                    myCommand.Parameters.AddWithValue("@Name", 姓名textBox.Text);
+                    myCommand.Parameters.AddWithValue("@Phone", 手机号码textBox.Text);
+                    myCommand.Parameters.AddWithValue("@QQ", QQ号码textBox.Text);
+                    myCommand.Parameters.AddWithValue("@Address", 收货地址textBox.Text);
+                    myCommand.Parameters.AddWithValue("@RegDate", today);
+                    result = myCommand.ExecuteNonQuery();
+                    if (result > 0)
+                    {
+                        AppConfig.SQL_1_用户名 = 用户名textBox.Text;
+                        AppConfig.SQL_1_密码 = 密码textBox.Text;
+                        AppConfig.SQL_1_公司 = 单位名称textBox.Text;
+                        AppConfig.SQL_1_姓名 = 姓名textBox.Text;
+                        AppConfig.SQL_1_电话 = 手机号码textBox.Text;
+                        AppConfig.SQL_1_QQ号码 = QQ号码textBox.Text;
+                        AppConfig.SQL_1_收件地址 = 收货地址textBox.Text;
 
-                    AppConfig.SQL_1_注册日期 = today;
-                    AppConfig.SQL_1_最后登陆日期 = today;
-                    AppConfig.SQL_1_登陆次数 = "1";
-                    AppConfig.SQL_1_程序下载次数 = "0";
-                    AppConfig.SQL_1_审核 = "NULL";
-                    AppConfig.SQL_1_用户提示字符 = "NULL";
-                    MessageBox.Show("注册资料已提交，但未经审核。请保持手机通畅，将有工作人员和您联系！", "系统提示");
+                        AppConfig.SQL_1_注册日期 = today;
+                        AppConfig.SQL_1_最后登陆日期 = today;
+                        AppConfig.SQL_1_登陆次数 = "1";
+                        AppConfig.SQL_1_程序下载次数 = "0";
+                        AppConfig.SQL_1_审核 = "NULL";
+                        AppConfig.SQL_1_用户提示字符 = "NULL";
+                        MessageBox.Show("注册资料已提交，但未经审核。请保持手机通畅，将有工作人员和您联系！", "系统提示");
+                    }
+                }
+                catch (SqlException)
+                {
+                    MessageBox.Show("网络阻塞，资料未保存，请稍候再试！", "系统提示");
                 }
                 if (myConnection.State== ConnectionState.Open)
                     myConnection.Close();
@@ -242,6 +249,7 @@ namespace WindowsFormsApplication1
             catch (SqlException)
             {
                 AppConfig.SQLErrNum++;
+                用户名label.Text = "连接不成功";
             }
             if (myConnection.State== ConnectionState.Open)
                 myConnection.Close();

@@ -39,6 +39,20 @@ namespace WindowsFormsApplication1.Tests
 		}
 
 		[Fact]
+		public void RegistrationThatTheServerFailsShowsTheErrorAndSavesNothing()
+		{
+			using (var db = new StandIn())
+			{
+				var form = Open("pelvatec", "12345");
+				Fill(form, "li", "pw", "pw", "公司甲", "李四", "13800000000", "123456", "地址一");
+				AppConfig.SQL_1_Address = "127.0.0.1," + FreePort();  // the server is gone after the name check
+
+				Assert.Equal(1, CallClosingMessageBoxes(form, "button保存_Click"));
+				Assert.Empty(db.Sql(User, "li"));
+			}
+		}
+
+		[Fact]
 		public void ExistingNameIsNotRegisteredAgain()
 		{
 			using (var db = new StandIn())
