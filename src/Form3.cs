@@ -698,6 +698,10 @@ namespace WindowsFormsApplication1
 			webBrowser2.Url=new Uri(url2_dz);
 			string str1 = System.Convert.ToString(webBrowser1.Url );
 			string str2 = System.Convert.ToString(webBrowser2.Url );
+			if (webBrowser1.Document == null || webBrowser1.Document.Body == null || webBrowser2.Document == null || webBrowser2.Document.Body == null)
+			{
+				return ;   //网页还没有载入, 下次再读
+			}
 
 			string webstring1 = webBrowser1.Document.Body.InnerText.ToString() ;   //选中那个读那个
 			string webstring2 = webBrowser2.Document.Body.InnerText.ToString() ;   //选中那个读那个

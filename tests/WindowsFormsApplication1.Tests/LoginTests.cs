@@ -40,5 +40,24 @@ namespace WindowsFormsApplication1.Tests
 				Assert.False(Get<Timer>(login, "VIP_判断用户名并读取登陆次数等信息").Enabled);
 			}
 		}
+
+		[Fact]
+		public void UnknownUserFallsBackToTheWebListsThatWaitForTheirPages()
+		{
+			using (new StandIn())
+			{
+				var login = LogIn("nobody", "pw1");
+				var web = Get<Timer>(login, "VIP_网页判断用户名");
+				for (int i = 0; i < 11 && !web.Enabled; i++)
+				{
+					Call(login, "VIP_判断用户名并读取登陆次数等信息_Tick");
+				}
+				Assert.True(web.Enabled);
+
+				Call(login, "VIP_网页判断用户名_Tick");  // Mono's WebBrowser loads no page: Document stays null
+				Assert.True(web.Enabled);
+				Assert.True(login.Visible);
+			}
+		}
 	}
 }
