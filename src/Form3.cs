@@ -557,11 +557,12 @@ namespace WindowsFormsApplication1
 				myConnection.Open();    
 
 				string xxm = textBox_用户名.Text ;
-   				string mySql = "select 用户名,密码,公司,姓名,电话,QQ号码,收件地址,注册日期,最后登陆日期,登陆次数,程序下载次数,审核,用户提示字符,说明书下载次数 from [PLC400_User] "
-					+ " where ( 用户名 = @userName ) " ;
+   				string mySql = "select 用户名,case when rtrim(密码) = rtrim(@password) then 密码 end as 密码,公司,姓名,电话,QQ号码,收件地址,注册日期,最后登陆日期,登陆次数,程序下载次数,审核,用户提示字符,说明书下载次数 from [PLC400_User] "
+					+ " where ( 用户名 = @userName ) " ;   //密码只在相符时才读回
 
 				SqlCommand myCom = new SqlCommand(mySql,myConnection);
 				myCom.Parameters.AddWithValue("@userName", xxm ?? "");
+				myCom.Parameters.AddWithValue("@password", textBox_密码.Text);
 				DataTable dt1 = new DataTable();
                 SqlDataAdapter da1 = new SqlDataAdapter(myCom);
 				da1.Fill(dt1);  //重新加载数据源，和数据更新，只和数据有关

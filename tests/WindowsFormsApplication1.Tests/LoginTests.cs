@@ -34,6 +34,7 @@ namespace WindowsFormsApplication1.Tests
 				Assert.Equal("用户名或密码错误！", Get<Label>(login, "label_运行状态").Text);
 				Assert.True(login.Visible);
 				Assert.Equal(new[] { "4", null }, db.Sql(Account, "zhang")[0]);
+				Assert.Equal(DBNull.Value, Get<DataGridView>(login, "dataGrid1").Rows[0].Cells[1].Value);  // the stored password stays on the server
 
 				login = LogIn("", "pw1");
 				Assert.Equal("* 请输入用户名", Get<Label>(login, "label_用户名").Text);
