@@ -682,11 +682,13 @@ namespace WindowsFormsApplication1
 
 				}
 			}
-
-			//如果程序也没有正常关闭数据库的话我们就手动关一下
-			if(myConnection.State ==ConnectionState.Open)
+			finally
 			{
-				myConnection.Close();
+				//如果程序也没有正常关闭数据库的话我们就手动关一下
+				if(myConnection.State ==ConnectionState.Open)
+				{
+					myConnection.Close();
+				}
 			}
 		}
 		//********************************************************************************
@@ -803,6 +805,7 @@ namespace WindowsFormsApplication1
 			}
 			catch (SqlException )
 			{
+				AppConfig.SQL_1_登陆次数 = System.Convert.ToString(n1 - 1) ;   //没有上传成功, 重试时不再加1
 			}
 			if(myConnection.State ==ConnectionState.Open)
 			{
