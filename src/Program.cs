@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Windows.Forms;
 namespace WindowsFormsApplication1
 {
@@ -80,35 +81,35 @@ namespace WindowsFormsApplication1
         //***********************************服务器*********************************
 
 
-        public static string SQL_1_AddressDefault = "db.example";
+        public static string SQL_1_AddressDefault = ConfigurationManager.AppSettings["SQL_1_Address"];
         public static string SQL_1_DatabaseDefault = "sq_appdata";
         /// <summary>
         /// The timeout is kept as the string "2", the same form as the other settings, so it has to
         /// be parsed before being used as a number.
         /// </summary>
         public static string SQL_1_TimeoutDefault = "2";
-        public static string SQL_1_UserIDDefault = "sq_appdata";
-        public static string SQL_1_PasswordDefault = "<DB_PASSWORD>";
+        public static string SQL_1_UserIDDefault = ConfigurationManager.AppSettings["SQL_1_UserID"];
+        public static string SQL_1_PasswordDefault = ConfigurationManager.AppSettings["SQL_1_Password"];
 
         //***********************************服务器*********************************
 
-        public static string SQL_2_AddressDefault = "db.example";
+        public static string SQL_2_AddressDefault = ConfigurationManager.AppSettings["SQL_2_Address"];
         public static string SQL_2_DatabaseDefault = "sq_appdata";
         public static string SQL_2_TimeoutDefault = "2";
-        public static string SQL_2_UserIDDefault = "sq_appdata";
-        public static string SQL_2_PasswordDefault = "<DB_PASSWORD>";
+        public static string SQL_2_UserIDDefault = ConfigurationManager.AppSettings["SQL_2_UserID"];
+        public static string SQL_2_PasswordDefault = ConfigurationManager.AppSettings["SQL_2_Password"];
 
         public static string HomePageUrl = "http://www.example/S.htm?Type=Model300";
 
         /// <summary>
-        /// These live connection values start equal to the SQL_1 defaults above, so the first
-        /// server can be used before any settings are loaded.
+        /// These live connection values start equal to the SQL_1 defaults above, read from the same
+        /// App.config keys, so the first server can be used before any other settings are loaded.
         /// </summary>
-        public static string SQL_1_Address = "db.example";
+        public static string SQL_1_Address = ConfigurationManager.AppSettings["SQL_1_Address"];
         public static string SQL_1_Database = "sq_appdata";
         public static string SQL_1_Timeout = "2";
-        public static string SQL_1_UserID = "sq_appdata";
-        public static string SQL_1_Password = "<DB_PASSWORD>";
+        public static string SQL_1_UserID = ConfigurationManager.AppSettings["SQL_1_UserID"];
+        public static string SQL_1_Password = ConfigurationManager.AppSettings["SQL_1_Password"];
 
         /********************备服务器***************************/
 
