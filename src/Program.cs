@@ -102,14 +102,14 @@ namespace WindowsFormsApplication1
         public static string HomePageUrl = "http://www.example/S.htm?Type=Model300";
 
         /// <summary>
-        /// These live connection values start equal to the SQL_1 defaults above, read from the same
-        /// App.config keys, so the first server can be used before any other settings are loaded.
+        /// These live connection values start equal to the SQL_1 defaults above, so the first
+        /// server can be used before any other settings are loaded.
         /// </summary>
-        public static string SQL_1_Address = ConfigurationManager.AppSettings["SQL_1_Address"];
+        public static string SQL_1_Address = SQL_1_AddressDefault;
         public static string SQL_1_Database = "sq_appdata";
         public static string SQL_1_Timeout = "2";
-        public static string SQL_1_UserID = ConfigurationManager.AppSettings["SQL_1_UserID"];
-        public static string SQL_1_Password = ConfigurationManager.AppSettings["SQL_1_Password"];
+        public static string SQL_1_UserID = SQL_1_UserIDDefault;
+        public static string SQL_1_Password = SQL_1_PasswordDefault;
 
         /********************备服务器***************************/
 
