@@ -31,7 +31,7 @@ namespace WindowsFormsApplication1
 		private System.Windows.Forms.Label label_运行状态;
 		private System.Windows.Forms.Timer VIP_上传登次数及日期下载次数等信息;
 		private System.Windows.Forms.Label label3;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button button_注册;
 		private System.Windows.Forms.Timer VIP_判断用户名并读取登陆次数等信息;
 		private System.Windows.Forms.Timer VIP_网页判断用户名;
 		private System.Windows.Forms.WebBrowser webBrowser2;
@@ -91,7 +91,7 @@ namespace WindowsFormsApplication1
 			this.label_运行状态 = new System.Windows.Forms.Label();
 			this.VIP_上传登次数及日期下载次数等信息 = new System.Windows.Forms.Timer(this.components);
 			this.label3 = new System.Windows.Forms.Label();
-			this.button1 = new System.Windows.Forms.Button();
+			this.button_注册 = new System.Windows.Forms.Button();
 			this.VIP_判断用户名并读取登陆次数等信息 = new System.Windows.Forms.Timer(this.components);
 			this.VIP_网页判断用户名 = new System.Windows.Forms.Timer(this.components);
 			this.webBrowser2 = new System.Windows.Forms.WebBrowser();
@@ -144,7 +144,7 @@ namespace WindowsFormsApplication1
 			this.button_退出.TabIndex = 14;
 			this.button_退出.Text = "退  出";
 			this.button_退出.UseVisualStyleBackColor = true;
-			this.button_退出.Click += new System.EventHandler(this.button2_Click);
+			this.button_退出.Click += new System.EventHandler(this.button_退出_Click);
 			// 
 			// button_确定
 			// 
@@ -156,7 +156,7 @@ namespace WindowsFormsApplication1
 			this.button_确定.TabIndex = 13;
 			this.button_确定.Text = "登  陆";
 			this.button_确定.UseVisualStyleBackColor = false;
-			this.button_确定.Click += new System.EventHandler(this.button1_Click);
+			this.button_确定.Click += new System.EventHandler(this.button_确定_Click);
 			// 
 			// textBox_密码
 			// 
@@ -246,17 +246,17 @@ namespace WindowsFormsApplication1
 			this.label3.TabIndex = 22;
 			this.label3.Text = "百博热水工控仪表客户端";
 			// 
-			// button1
+			// button_注册
 			// 
-			this.button1.BackColor = System.Drawing.Color.Yellow;
-			this.button1.Location = new System.Drawing.Point(190, 185);
-			this.button1.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(75, 32);
-			this.button1.TabIndex = 23;
-			this.button1.Text = "注  册";
-			this.button1.UseVisualStyleBackColor = false;
-			this.button1.Click += new System.EventHandler(this.button1_Click_1);
+			this.button_注册.BackColor = System.Drawing.Color.Yellow;
+			this.button_注册.Location = new System.Drawing.Point(190, 185);
+			this.button_注册.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
+			this.button_注册.Name = "button_注册";
+			this.button_注册.Size = new System.Drawing.Size(75, 32);
+			this.button_注册.TabIndex = 23;
+			this.button_注册.Text = "注  册";
+			this.button_注册.UseVisualStyleBackColor = false;
+			this.button_注册.Click += new System.EventHandler(this.button_注册_Click);
 			// 
 			// VIP_判断用户名并读取登陆次数等信息
 			// 
@@ -284,7 +284,7 @@ namespace WindowsFormsApplication1
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(444, 248);
 			this.Controls.Add(this.webBrowser2);
-			this.Controls.Add(this.button1);
+			this.Controls.Add(this.button_注册);
 			this.Controls.Add(this.label3);
 			this.Controls.Add(this.label_运行状态);
 			this.Controls.Add(this.webBrowser1);
@@ -384,7 +384,7 @@ namespace WindowsFormsApplication1
             }
         }
 		//********************************************************************************
-		private void button1_Click(object sender, System.EventArgs e)
+		private void button_确定_Click(object sender, System.EventArgs e)
 		{
 			label_用户名.Text ="" ;
 			label_密码.Text = "" ;
@@ -407,7 +407,7 @@ namespace WindowsFormsApplication1
 			}
 		}
 		//********************************************************************************
-		private void button2_Click(object sender, System.EventArgs e)
+		private void button_退出_Click(object sender, System.EventArgs e)
 		{
 			AppConfig.注册窗口启动标志 = "关闭" ;
 			Close();
@@ -534,7 +534,7 @@ namespace WindowsFormsApplication1
 			AppConfig.注册窗口启动标志 = "关闭" ;
 		}
 		//******************************************************************************
-		private void button1_Click_1(object sender, System.EventArgs e)  //注册
+		private void button_注册_Click(object sender, System.EventArgs e)  //注册
 		{
 			注册FORM form = new 注册FORM();
 			form.Show();

@@ -180,7 +180,7 @@ namespace WindowsFormsApplication1
             Close();
         }
 
-        private void 高级设置FORM_Load(object sender, EventArgs e)
+        private void 注册FORM_Load(object sender, EventArgs e)
         {
             this.TopMost = true;
             if (AppConfig.SQL_1_用户名 != "pelvatec")
@@ -794,7 +794,7 @@ namespace WindowsFormsApplication1
             this.Margin = new Padding(3, 2, 3, 2);
             this.Name = "注册FORM";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Load += new EventHandler(this.高级设置FORM_Load);
+            this.Load += new EventHandler(this.注册FORM_Load);
             ((ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

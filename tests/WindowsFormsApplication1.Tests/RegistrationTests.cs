@@ -12,7 +12,7 @@ namespace WindowsFormsApplication1.Tests
 		/// <summary>Logs in, then opens the registration window with the login window's 注  册 button.</summary>
 		private static 注册FORM Open(string user, string password)
 		{
-			Call(LogIn(user, password), "button1_Click_1");
+			Call(LogIn(user, password), "button_注册_Click");
 			return Application.OpenForms.OfType<注册FORM>().Single();
 		}
 

@@ -116,7 +116,7 @@ namespace WindowsFormsApplication1.Tests
 			login.Show();
 			Get<TextBox>(login, "textBox_用户名").Text = user;
 			Get<TextBox>(login, "textBox_密码").Text = password;
-			Call(login, "button1_Click");
+			Call(login, "button_确定_Click");
 			if (Get<Timer>(login, "VIP_判断用户名并读取登陆次数等信息").Enabled)
 			{
 				Call(login, "VIP_判断用户名并读取登陆次数等信息_Tick");

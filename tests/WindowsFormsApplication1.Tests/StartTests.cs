@@ -18,7 +18,7 @@ namespace WindowsFormsApplication1.Tests
 				Assert.True(login.Visible);
 				Assert.Equal("打开", AppConfig.注册窗口启动标志);
 
-				Call(login, "button2_Click");  // 退  出
+				Call(login, "button_退出_Click");
 				Assert.Equal("关闭", AppConfig.注册窗口启动标志);
 
 				Call(main, "button_登陆_Click");
