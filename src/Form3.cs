@@ -35,7 +35,6 @@ namespace WindowsFormsApplication1
 		private System.Windows.Forms.Timer VIP_判断用户名并读取登陆次数等信息;
 		private System.Windows.Forms.Timer VIP_网页判断用户名;
 		private System.Windows.Forms.WebBrowser webBrowser2;
-		private System.Uri url;
 		//------------------------------------------------------------------
 
 
@@ -327,8 +326,6 @@ namespace WindowsFormsApplication1
             string url2_dz = "http://www.vendor-portal.example/plc400/mm.txt";
             webBrowser1.Url = new Uri(url1_dz);
             webBrowser2.Url = new Uri(url2_dz);
-            string url1 = System.Convert.ToString(webBrowser1.Url);
-            string url2 = System.Convert.ToString(webBrowser2.Url);  
             //网页判断用户名及密码-----------------------------------------
         }
 		//******************************************************************************
@@ -452,7 +449,6 @@ namespace WindowsFormsApplication1
 					if(objReader.Read())
 					{
 						AppConfig.SQLErrNum = 0;  
-						int rowNumber = dataGrid1.CurrentRow.Index;
 
 						AppConfig.PcLA1 = dataGrid1.Rows[0].Cells[0].Value.ToString();
 						AppConfig.PcLA2 = dataGrid1.Rows[0].Cells[1].Value.ToString();
@@ -561,7 +557,7 @@ namespace WindowsFormsApplication1
 					+ " where ( 用户名 = @userName ) " ;   //密码只在相符时才读回
 
 				SqlCommand myCom = new SqlCommand(mySql,myConnection);
-				myCom.Parameters.AddWithValue("@userName", xxm ?? "");
+				myCom.Parameters.AddWithValue("@userName", xxm);
 				myCom.Parameters.AddWithValue("@password", textBox_密码.Text);
 				DataTable dt1 = new DataTable();
                 SqlDataAdapter da1 = new SqlDataAdapter(myCom);
@@ -576,7 +572,6 @@ namespace WindowsFormsApplication1
 					{
 						AppConfig.SQLErrNum = 0;
 						//++++账户
-						string mySql2 = dataGrid1.Rows[0].Cells[0].Value.ToString();
 						AppConfig.SQL_1_用户名 = dataGrid1.Rows[0].Cells[0].Value.ToString();
 						AppConfig.SQL_1_密码 = dataGrid1.Rows[0].Cells[1].Value.ToString();
 						AppConfig.SQL_1_公司 = dataGrid1.Rows[0].Cells[2].Value.ToString();
@@ -699,15 +694,13 @@ namespace WindowsFormsApplication1
 
 			webBrowser1.Url=new Uri(url1_dz);
 			webBrowser2.Url=new Uri(url2_dz);
-			string str1 = System.Convert.ToString(webBrowser1.Url );
-			string str2 = System.Convert.ToString(webBrowser2.Url );
 			if (webBrowser1.Document == null || webBrowser1.Document.Body == null || webBrowser2.Document == null || webBrowser2.Document.Body == null)
 			{
 				return ;   //网页还没有载入, 下次再读
 			}
 
-			string webstring1 = webBrowser1.Document.Body.InnerText.ToString() ;   //选中那个读那个
-			string webstring2 = webBrowser2.Document.Body.InnerText.ToString() ;   //选中那个读那个
+			string webstring1 = webBrowser1.Document.Body.InnerText ;   //选中那个读那个
+			string webstring2 = webBrowser2.Document.Body.InnerText ;   //选中那个读那个
 			string webstring3 = webstring1.Substring(0, 8)  ;   //选中那个读那个   用户名
 			if (webstring3 != "pelvatec" )
 			{	
@@ -741,10 +734,7 @@ namespace WindowsFormsApplication1
 							{
 								VIP_网页判断用户名.Enabled = false ;
 
-								int m1,m2;
-								m1 = 0 ;
-								m2 = 0 ;
-								for (m1 = 0 ; m1 <  words.Length ; m1++)
+								for (int m1 = 0 ; m1 <  words.Length ; m1++)
 								{
 									if (words[m1] == textBox_用户名.Text)
 									{
@@ -793,14 +783,13 @@ namespace WindowsFormsApplication1
 				+ " where ( 用户名 = @userName ) ";
 
 			SqlCommand myCommand = new SqlCommand(mySql,myConnection);
-			myCommand.Parameters.AddWithValue("@loginCount", AppConfig.SQL_1_登陆次数 ?? "");
-			myCommand.Parameters.AddWithValue("@lastLoginDate", AppConfig.SQL_1_最后登陆日期 ?? "");
-			myCommand.Parameters.AddWithValue("@userName", AppConfig.SQL_1_用户名 ?? "");
+			myCommand.Parameters.AddWithValue("@loginCount", AppConfig.SQL_1_登陆次数);
+			myCommand.Parameters.AddWithValue("@lastLoginDate", AppConfig.SQL_1_最后登陆日期);
+			myCommand.Parameters.AddWithValue("@userName", AppConfig.SQL_1_用户名);
 			try
 			{
 				myConnection.Open();
-				int result = myCommand.ExecuteNonQuery();
-				if(result > 0){}
+				myCommand.ExecuteNonQuery();
 				VIP_上传登次数及日期下载次数等信息.Enabled = false ;
 			}
 			catch (SqlException )
