@@ -552,12 +552,11 @@ namespace WindowsFormsApplication1
 				// 打开SQL数据库   
 				myConnection.Open();    
 
-				string xxm = textBox_用户名.Text ;
    				string mySql = "select 用户名,case when rtrim(密码) = rtrim(@password) then 密码 end as 密码,公司,姓名,电话,QQ号码,收件地址,注册日期,最后登陆日期,登陆次数,程序下载次数,审核,用户提示字符,说明书下载次数 from [PLC400_User] "
 					+ " where ( 用户名 = @userName ) " ;   //密码只在相符时才读回
 
 				SqlCommand myCom = new SqlCommand(mySql,myConnection);
-				myCom.Parameters.AddWithValue("@userName", xxm);
+				myCom.Parameters.AddWithValue("@userName", textBox_用户名.Text);
 				myCom.Parameters.AddWithValue("@password", textBox_密码.Text);
 				DataTable dt1 = new DataTable();
                 SqlDataAdapter da1 = new SqlDataAdapter(myCom);
@@ -763,11 +762,9 @@ namespace WindowsFormsApplication1
 				AppConfig.SQL_1_登陆次数 = "0";
 			}
 			int n1;
-			string n2;
 			n1 = System.Convert.ToInt32(AppConfig.SQL_1_登陆次数) ;   ////字符转为int型数字 
 			n1++;
-			n2 = System.Convert.ToString(n1) ;
-			AppConfig.SQL_1_登陆次数 = n2 ;
+			AppConfig.SQL_1_登陆次数 = System.Convert.ToString(n1) ;
 
 			DateTime dt;
 			dt = System.DateTime.Now;   //日期年月日
