@@ -106,8 +106,8 @@ namespace WindowsFormsApplication1
         /// server can be used before any other settings are loaded.
         /// </summary>
         public static string SQL_1_Address = SQL_1_AddressDefault;
-        public static string SQL_1_Database = "sq_appdata";
-        public static string SQL_1_Timeout = "2";
+        public static string SQL_1_Database = SQL_1_DatabaseDefault;
+        public static string SQL_1_Timeout = SQL_1_TimeoutDefault;
         public static string SQL_1_UserID = SQL_1_UserIDDefault;
         public static string SQL_1_Password = SQL_1_PasswordDefault;
 
